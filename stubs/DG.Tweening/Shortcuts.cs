@@ -37,7 +37,7 @@ namespace DG.Tweening
             });
         }
 
-        internal static float Lerp(float a, float b, float k) { return a + (b - a) * k; }
+        internal static float Lerp(float a, float b, float k) { return k == 1 ? b : a + (b - a) * k; }
         internal static Vector3 Lerp(Vector3 a, Vector3 b, float k) { return a + (b - a) * k; }
         internal static Color Lerp(Color a, Color b, float k)
         {
@@ -56,35 +56,37 @@ namespace DG.Tweening
             });
         }
 
-        private static Tweener Move(Transform t, float duration, Func<Vector3, Vector3> end)
+        /// <summary>Tweens one axis; the other two keep whatever they are at each frame.</summary>
+        private static Tweener Axis(Transform t, float duration, Func<Vector3> get, Action<Vector3> set, int axis, float endValue)
         {
-            return Vector(t, duration, () => t.position, v => t.position = v, end);
+            return new Tweener(t, duration, () =>
+            {
+                float start = axis == 0 ? get().x : axis == 1 ? get().y : get().z;
+                return k =>
+                {
+                    Vector3 v = get();
+                    float value = TweenExtensions.Lerp(start, endValue, k);
+                    if (axis == 0) v.x = value; else if (axis == 1) v.y = value; else v.z = value;
+                    set(v);
+                };
+            });
         }
 
-        private static Tweener Scale(Transform t, float duration, Func<Vector3, Vector3> end)
-        {
-            return Vector(t, duration, () => t.localScale, v => t.localScale = v, end);
-        }
+        private static Tweener Move(Transform t, float duration, int axis, float endValue) { return Axis(t, duration, () => t.position, v => t.position = v, axis, endValue); }
+        private static Tweener LocalMove(Transform t, float duration, int axis, float endValue) { return Axis(t, duration, () => t.localPosition, v => t.localPosition = v, axis, endValue); }
+        private static Tweener Scale(Transform t, float duration, int axis, float endValue) { return Axis(t, duration, () => t.localScale, v => t.localScale = v, axis, endValue); }
 
-        public static Tweener DOMove(this Transform t, Vector3 endValue, float duration, bool snapping = false) { return Move(t, duration, s => endValue); }
-        public static Tweener DOMoveX(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, s => new Vector3(endValue, s.y, s.z)); }
-        public static Tweener DOMoveY(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, s => new Vector3(s.x, endValue, s.z)); }
-        public static Tweener DOMoveZ(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, s => new Vector3(s.x, s.y, endValue)); }
+        public static Tweener DOMove(this Transform t, Vector3 endValue, float duration, bool snapping = false) { return Vector(t, duration, () => t.position, v => t.position = v, s => endValue); }
+        public static Tweener DOMoveX(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, 0, endValue); }
+        public static Tweener DOMoveY(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, 1, endValue); }
+        public static Tweener DOMoveZ(this Transform t, float endValue, float duration, bool snapping = false) { return Move(t, duration, 2, endValue); }
+        public static Tweener DOLocalMoveY(this Transform t, float endValue, float duration, bool snapping = false) { return LocalMove(t, duration, 1, endValue); }
+        public static Tweener DOLocalMoveZ(this Transform t, float endValue, float duration, bool snapping = false) { return LocalMove(t, duration, 2, endValue); }
 
-        public static Tweener DOLocalMoveY(this Transform t, float endValue, float duration, bool snapping = false)
-        {
-            return Vector(t, duration, () => t.localPosition, v => t.localPosition = v, s => new Vector3(s.x, endValue, s.z));
-        }
-
-        public static Tweener DOLocalMoveZ(this Transform t, float endValue, float duration, bool snapping = false)
-        {
-            return Vector(t, duration, () => t.localPosition, v => t.localPosition = v, s => new Vector3(s.x, s.y, endValue));
-        }
-
-        public static Tweener DOScale(this Transform t, float endValue, float duration) { return Scale(t, duration, s => new Vector3(endValue, endValue, endValue)); }
-        public static Tweener DOScale(this Transform t, Vector3 endValue, float duration) { return Scale(t, duration, s => endValue); }
-        public static Tweener DOScaleX(this Transform t, float endValue, float duration) { return Scale(t, duration, s => new Vector3(endValue, s.y, s.z)); }
-        public static Tweener DOScaleY(this Transform t, float endValue, float duration) { return Scale(t, duration, s => new Vector3(s.x, endValue, s.z)); }
+        public static Tweener DOScale(this Transform t, float endValue, float duration) { return DOScale(t, new Vector3(endValue, endValue, endValue), duration); }
+        public static Tweener DOScale(this Transform t, Vector3 endValue, float duration) { return Vector(t, duration, () => t.localScale, v => t.localScale = v, s => endValue); }
+        public static Tweener DOScaleX(this Transform t, float endValue, float duration) { return Scale(t, duration, 0, endValue); }
+        public static Tweener DOScaleY(this Transform t, float endValue, float duration) { return Scale(t, duration, 1, endValue); }
 
         /// <summary>Fast turns each angle the short way round; FastBeyond360 goes to the angles as given.</summary>
         private static Vector3 Turn(Vector3 start, Vector3 end, RotateMode mode)
