@@ -3368,10 +3368,24 @@ public class AddRockController : MonoBehaviour
     }
 
     /// <summary>
-    /// Called at the start of most waves; it has no body, so it does nothing.
+    /// Called at the start of most waves: while no gem has come in this level, drops one with a
+    /// chance of Brain.percentGem percent. It is named "gem" after Awake has named it "rock", so
+    /// the player can tell it from the pieces.
     /// </summary>
     private void AddGem()
     {
+        if (isComeGem || UnityEngine.Random.Range(0, 100) >= Brain.percentGem)
+        {
+            return;
+        }
+        float tx = UnityEngine.Random.Range(-30, 30) / 10f;
+        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
+
+        var objGem = Instantiate(gem, gameScene.gameMain.currentContainerRocks.transform);
+        objGem.transform.position = new Vector3(tx, ty, 0);
+        objGem.SetDropSpeed(Brain.rockSpeed);
+        objGem.name = "gem";
+        isComeGem = true;
     }
 
     /// <summary>
