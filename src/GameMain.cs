@@ -580,6 +580,7 @@ public class GameMain : MonoBehaviour
         
         // 게임씬 표시하기
         gameScene.InOutStageGameUi("outIn");
+        gameScene.SetCamera("outIn");
         DisplayScore(score);
         
         if(gameScene.isPossibleTutorial && gameController.gameData.GetCurrentLevel() == 0) {
