@@ -196,15 +196,37 @@ public class JobTests : SceneTest
         scene.addRock.StopAddRock();
         RemovePieces();
         PassPieceBelow();
-        // The level keeps its 9 points: six more arrivals clear it.
-        Assert.True(WaitFor(() => Active(Screens.stageClear), 6));
-        Wait(2.5f);
-        scene.addRock.StopAddRock();
-        RemovePieces();
+        // The level keeps its 9 points: the next arrival makes 10 of 15.
+        Assert.True(WaitFor(() => Main.labelScore.text == "10", 2));
+        Assert.Equal(66, Main.percent);
+        Wait(0.5f);
         HitPlayer();
         Wait(1.5f);
         Assert.True(Active(Screens.stageGameOver));
         Assert.False(Active(Screens.stageContinue));
+    }
+
+    [Fact]
+    public void TheCountdownsEndOrNoThanksLeadsToGameOver()
+    {
+        LaunchPlayed();
+        foreach (bool noThanks in new[] { false, true })
+        {
+            StartQuietGame();
+            PassPieceBelow();
+            Assert.True(WaitFor(() => Main.labelScore.text == "09", 10));
+            HitPlayer();
+            Wait(2);
+            Assert.False(Screens.continueBtNoThanks.IsActive());
+            Wait(1);
+            if (noThanks) Click(Screens.continueBtNoThanks);
+            else Wait(2.1f);
+            Assert.False(Active(Screens.stageContinue));
+            Assert.True(Active(Screens.stageGameOver));
+            Wait(1);
+            Click(Screens.gameOverBtRestart);
+            Wait(1);
+        }
     }
 
     [Fact]
