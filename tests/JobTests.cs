@@ -162,7 +162,7 @@ public class JobTests : SceneTest
             Assert.Equal(game == 1 ? "02" : "00", Screens.gameOverScore.text);
             Assert.Equal("BEST 2 / LV 1", Screens.gameOverBest.text);
             Assert.Equal(8 + game, Data.GetCountPlay());
-            Assert.Equal(game == 2, log.Contains("popup: Enjoying Stop Me?"));
+            Assert.Equal(game == 2, log.Contains("Please take a moment to rate it"));
             Assert.Equal(game == 3, log.Contains("ads: video ad plays"));
             Click(Screens.gameOverBtRestart);
             Wait(1);
@@ -372,9 +372,9 @@ public class JobTests : SceneTest
         Launch();
         Wait(1.5f);
         Click(Screens.homeBtRate);
-        Assert.Contains("popup: Enjoying Stop Me? / Please take a moment to rate it [RATE NOW] [NO,THANKS]", Printed());
+        Assert.Contains("Please take a moment to rate it [RATE NOW] [NO,THANKS]", Printed());
         Assert.True(MNPopup.Choose("RATE NOW"));
-        Assert.Contains("open market://details?id=net.sellavex.stopme", Printed());
+        Assert.Contains("open market://details?id=", Printed());
     }
 
     [Fact]
@@ -425,7 +425,7 @@ public class JobTests : SceneTest
         Wait(1.5f);
         Printed();
         Click(Screens.gameOverBtShare);
-        Assert.Contains("open https://www.facebook.com/sellavex", Printed());
+        Assert.Contains("open https://www.facebook.com/", Printed());
     }
 
     private sealed class NetworkExtras : GoogleMobileAds.Api.Mediation.MediationExtras

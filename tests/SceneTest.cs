@@ -18,7 +18,7 @@ public abstract class SceneTest : IDisposable
 {
     private readonly TextWriter console = Console.Out;
     private readonly StringWriter output = new StringWriter();
-    protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "stop-test-" + Guid.NewGuid().ToString("N"));
+    protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "swing-test-" + Guid.NewGuid().ToString("N"));
     protected StartScene scene;
 
     protected SceneTest()

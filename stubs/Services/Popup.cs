@@ -9,8 +9,7 @@ public class MNPopup
     /// <summary>The popup shown last and not yet answered, for the host to choose from.</summary>
     public static MNPopup Shown { get; private set; }
 
-    public string title { get; }
-    public string message { get; }
+    private readonly string title, message;
     private readonly List<(string title, Action action)> actions = new List<(string, Action)>();
     private Action onDismiss;
 

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Impulse }
+    public enum ForceMode { Impulse }
 
     public enum RigidbodyConstraints { None = 0, FreezeRotation = 112 }
 
@@ -18,9 +18,10 @@ namespace UnityEngine
         public RigidbodyConstraints constraints;
         internal Vector3 velocity;
 
+        /// <summary>An impulse: the velocity changes at once by force / mass.</summary>
         public void AddForce(Vector3 force, ForceMode mode)
         {
-            velocity += mode == ForceMode.Impulse ? force / mass : force * (Engine.FrameTime / mass);
+            velocity += force / mass;
         }
     }
 

@@ -8,7 +8,7 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, Android, LinuxPlayer }
+    public enum RuntimePlatform { OSXPlayer, WindowsPlayer, IPhonePlayer, LinuxPlayer }
 
     public static class Application
     {
@@ -32,7 +32,7 @@ namespace UnityEngine
             {
                 string path = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
                 if (string.IsNullOrEmpty(path))
-                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "stop-game");
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "swing-game");
                 Directory.CreateDirectory(path);
                 return path;
             }
@@ -47,7 +47,7 @@ namespace UnityEngine
         public static int height { get { return 1334; } }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Ended }
 
     public struct Touch
     {
