@@ -310,8 +310,9 @@ public class JobTests : SceneTest
         scene.addRock.StopAddRock();
         RemovePieces();
         PassPieceBelow();
-        // The first bonus level gives 100 + 0 + 1 points an arrival.
+        // The first bonus level gives 100 + 0 + 1 points an arrival, towards a goal of 101 * 15.
         Assert.True(WaitFor(() => Main.labelScore.text == "1601", 1));
+        Assert.Equal(6, Main.percent);
 
         Launch();
         Assert.True(Main.isBonus);
