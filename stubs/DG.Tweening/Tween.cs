@@ -23,7 +23,7 @@ namespace DG.Tweening
         internal LoopType loopType;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
-        internal bool playing = true, killed, nested, begun;
+        internal bool playing = true, killed, begun;
         internal object target;
         private int loop;
         private float loopTime, lastPosition = -1;
@@ -34,9 +34,14 @@ namespace DG.Tweening
         internal abstract void Render(float position, float last);
 
         /// <summary>Puts everything back at its start, for the next loop of a restarting tween.</summary>
-        internal virtual void Rewind() { Render(0, Duration); }
+        internal abstract void Rewind();
 
         internal virtual void Begin() { }
+
+        private void BeginOnce()
+        {
+            if (!begun) { begun = true; Begin(); }
+        }
 
         internal void Advance(float dt)
         {
@@ -48,7 +53,7 @@ namespace DG.Tweening
                 dt = -delay;
                 delay = 0;
             }
-            if (!begun) { begun = true; Begin(); }
+            BeginOnce();
             float duration = Duration;
             loopTime += dt;
             while (!killed)
@@ -74,22 +79,21 @@ namespace DG.Tweening
         /// <summary>Shows the end of the current loop, then kills the tween and calls OnComplete.</summary>
         internal void Complete()
         {
-            if (!begun) { begun = true; Begin(); }
+            BeginOnce();
             if (loops == -1 || loop < loops) Show(Duration);
             killed = true;
             onComplete?.Invoke();
         }
 
-        /// <summary>Starting place of a tween placed in a sequence: the sequence drives it from now on.</summary>
+        /// <summary>Takes a tween placed in a sequence off the update list: the sequence drives it from now on.</summary>
         internal void Nest()
         {
-            nested = true;
             DOTween.Remove(this);
         }
 
         internal void ShowInSequence(float position, float last)
         {
-            if (!begun) { begun = true; Begin(); }
+            BeginOnce();
             Render(position, last);
         }
     }
