@@ -62,14 +62,11 @@ namespace UnityEngine
             }
 
             List<Collider> colliders = objects.SelectMany(g => g.GetComponents<BoxCollider>()).Where(c => c.enabled).Cast<Collider>().ToList();
+            bool[] moving = colliders.Select(c => c.GetComponent<Rigidbody>() != null).ToArray();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
-                {
-                    Collider a = colliders[i], b = colliders[j];
-                    if (a.GetComponent<Rigidbody>() == null && b.GetComponent<Rigidbody>() == null) continue;
-                    if (Overlap(a, b)) now.Add((a, b));
-                }
+                    if ((moving[i] || moving[j]) && Overlap(colliders[i], colliders[j])) now.Add((colliders[i], colliders[j]));
 
             foreach ((Collider a, Collider b) in now.Where(p => !touching.Contains(p)).ToList())
             {
