@@ -18,6 +18,12 @@ public sealed class StartScene
 
     private static readonly string[] screens = { "home", "gameUi", "gameOver", "continue", "clear", "allClear", "random", "tutorial", "loader" };
 
+    /// <summary>GameScene's field of a screen: stageHome for "home".</summary>
+    private static FieldInfo StageField(string screen)
+    {
+        return typeof(GameScene).GetField("stage" + char.ToUpper(screen[0]) + screen.Substring(1));
+    }
+
     /// <summary>Clears the engine, builds the scene and runs its first frame, which starts the scripts.</summary>
     public static StartScene Build()
     {
@@ -51,7 +57,7 @@ public sealed class StartScene
         var stages = new Dictionary<string, GameObject>();
         foreach (string screen in screens)
         {
-            FieldInfo field = typeof(GameScene).GetField("stage" + char.ToUpper(screen[0]) + screen.Substring(1));
+            FieldInfo field = StageField(screen);
             stages[screen] = Child(canvas, field.Name, typeof(RectTransform));
             field.SetValue(s, stages[screen]);
         }
@@ -167,7 +173,7 @@ public sealed class StartScene
             .Where(f => f.value is Component).GroupBy(f => f.value).Select(g => (g.First().Name, component: (Component)g.Key)).ToList();
         foreach (string screen in screens)
         {
-            FieldInfo stageField = typeof(GameScene).GetField("stage" + char.ToUpper(screen[0]) + screen.Substring(1));
+            FieldInfo stageField = StageField(screen);
             var stage = (GameObject)stageField.GetValue(gameScene);
             if (!stage.activeInHierarchy) continue;
             lines.Add(stageField.Name);
