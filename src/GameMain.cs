@@ -580,7 +580,6 @@ public class GameMain : MonoBehaviour
         
         // 게임씬 표시하기
         gameScene.InOutStageGameUi("outIn");
-        gameScene.SetCamera("outIn");
         DisplayScore(score);
         
         if(gameScene.isPossibleTutorial && gameController.gameData.GetCurrentLevel() == 0) {

@@ -33,7 +33,6 @@ public class JobTests : SceneTest
     {
         LaunchPlayed();
         Wait(2.5f);
-        Vector3 camera = Screens.mainCamera.transform.position;
         Engine.Press();
         Wait(0.1f);
         Assert.True(Active(Screens.stageGameUi));
@@ -47,7 +46,6 @@ public class JobTests : SceneTest
         Assert.True(Main.listGameStage[98].activeSelf);
         Assert.Equal(0, obstacles.position.z, 3);
         Assert.True(Pieces("rock") > 0);
-        Assert.True(Screens.mainCamera.transform.position.z > camera.z + 5, Screens.mainCamera.transform.position + " from " + camera);
     }
 
     [Fact]
