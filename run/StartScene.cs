@@ -49,6 +49,11 @@ public sealed class StartScene
         return go;
     }
 
+    private static Text Label(Transform parent, string name)
+    {
+        return Child(parent, name, typeof(RectTransform), typeof(Text)).GetComponent<Text>();
+    }
+
     private void BuildScreens()
     {
         GameScene s = gameScene;
@@ -73,7 +78,7 @@ public sealed class StartScene
         // The settings row starts hidden.
         foreach (Button hidden in new[] { s.homeBtSound, s.homeBtSoundOff, s.homeBtTaptic, s.homeBtTapticOff, s.homeBtRestore })
             hidden.gameObject.SetActive(false);
-        Child(s.continueBtNoThanks.transform, "Text", typeof(RectTransform), typeof(Text)).GetComponent<Text>().text = "NO THANKS";
+        Label(s.continueBtNoThanks.transform, "Text").text = "NO THANKS";
         s.homeLabelStart.text = "TAP TO START";
         s.tutorialLabelStart.text = "START!";
         s.continueLabelContinue.text = "CONTINUE?";
@@ -87,10 +92,10 @@ public sealed class StartScene
         m.labelScore = s.gameUiScore;
         m.gageBar = s.gameUiGageBar;
         Transform ui = s.stageGameUi.transform;
-        m.labelCountLeft = Child(ui, "labelCountLeft", typeof(RectTransform), typeof(Text)).GetComponent<Text>();
-        m.labelCountRight = Child(ui, "labelCountRight", typeof(RectTransform), typeof(Text)).GetComponent<Text>();
-        m.labelLevel0 = Child(ui, "labelLevel0", typeof(RectTransform), typeof(Text)).GetComponent<Text>();
-        m.labelLevel1 = Child(ui, "labelLevel1", typeof(RectTransform), typeof(Text)).GetComponent<Text>();
+        m.labelCountLeft = Label(ui, "labelCountLeft");
+        m.labelCountRight = Label(ui, "labelCountRight");
+        m.labelLevel0 = Label(ui, "labelLevel0");
+        m.labelLevel1 = Label(ui, "labelLevel1");
 
         s.audio_button = new AudioClip { name = "button" };
         s.audio_stop = new AudioClip { name = "stop" };
