@@ -28,9 +28,10 @@ public class MNPopup
     public static bool Choose(string actionTitle)
     {
         MNPopup popup = Shown;
-        if (popup == null || !popup.actions.Any(a => a.title == actionTitle)) return false;
+        Action action = popup?.actions.FirstOrDefault(a => a.title == actionTitle).action;
+        if (action == null) return false;
         Shown = null;
-        popup.actions.First(a => a.title == actionTitle).action();
+        action();
         popup.onDismiss?.Invoke();
         return true;
     }
