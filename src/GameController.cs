@@ -45,8 +45,17 @@ public class GameController : MonoBehaviour, IStoreListener
 		if (File.Exists(pathData))
 		{
 			openData = File.Open(pathData, FileMode.Open);
-			gameData = (GameData)dataBianary.Deserialize(openData);
-			openData.Close();
+			try
+			{
+				gameData = (GameData)dataBianary.Deserialize(openData);
+				openData.Close();
+			}
+			catch (SerializationException)
+			{
+				// A corrupt or truncated save is closed and replaced by the defaults.
+				openData.Close();
+				DefaultGameData();
+			}
 		}
 		else
 		{

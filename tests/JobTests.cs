@@ -26,6 +26,16 @@ public class JobTests : SceneTest
 
         LaunchWith(d => d.SetLastScore(12));
         Assert.Equal("BEST 12 / LV 1", Screens.homeLabelBest.text);
+
+        // A truncated save gives way to the defaults, and the launch still starts the store and the ads.
+        File.WriteAllBytes(SaveFile, File.ReadAllBytes(SaveFile).Take(40).ToArray());
+        Printed();
+        Launch();
+        Assert.Equal("BEST 0 / LV 1", Screens.homeLabelBest.text);
+        Assert.Contains("ads: started", Printed());
+        Wait(1.5f);
+        Click(Screens.homeBtAds);
+        Assert.Contains("popup: Sorry / Try again.", Printed());
     }
 
     [Fact]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
@@ -45,7 +44,9 @@ public class RuleTests : SceneTest
         using (FileStream file = File.Create(SaveFile))
             new BinaryFormatter().Serialize(file, new NotGameData());
 #pragma warning restore SYSLIB0011
-        Assert.Throws<SerializationException>(() => Launch());
+        Launch();
+        Assert.Equal(0, Data.GetCountPlay());
+        Assert.Equal(0, Data.GetCurrentLevel());
     }
 
     [Fact]
