@@ -188,9 +188,9 @@ public class GameScene : MonoBehaviour
 
     public void InOutStageTutorial(string str)
     {
-        // Both "in" and "out" are ignored once the tutorial is disabled, so the stage is not
-        // hidden here in that case. InitStageTutorial hides it at startup.
-        if (!isPossibleTutorial)
+        // "in" is ignored once the tutorial is disabled; "out" still closes a tutorial that a game
+        // over cut short. InitStageTutorial hides it at startup.
+        if (!isPossibleTutorial && str == "in")
         {
             return;
         }
@@ -334,7 +334,7 @@ public class GameScene : MonoBehaviour
             gameController.gameData.SetCountPlay(countPlay);
             gameController.SaveData();
             // The tutorial is turned off for the rest of this session, so a later
-            // InOutStageTutorial call becomes a no-op.
+            // InOutStageTutorial("in") call becomes a no-op.
             isPossibleTutorial = false;
             gameController.CallPopupAd();
             float delay = 1f;
