@@ -108,7 +108,7 @@ public class GameController : MonoBehaviour, IStoreListener
 		Heyzap.HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", Heyzap.HeyzapAds.FLAG_NO_OPTIONS);
 		Heyzap.HZVideoAd.Fetch();
 		Heyzap.HZIncentivizedAd.Fetch();
-		Heyzap.HZInterstitialAd.AdDisplayListener adListener = delegate (string adState, string adTag)
+		Heyzap.HZVideoAd.AdDisplayListener adListener = delegate (string adState, string adTag)
 		{
 			if (adState.Equals("show"))
 			{
@@ -162,7 +162,7 @@ public class GameController : MonoBehaviour, IStoreListener
 		};
 
 		// Register for ad events 
-		Heyzap.HZInterstitialAd.SetDisplayListener(adListener);
+		Heyzap.HZVideoAd.SetDisplayListener(adListener);
 
 		Heyzap.HZIncentivizedAd.AdDisplayListener incentivizedListener = delegate (string adState, string adTag)
 		{

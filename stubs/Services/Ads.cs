@@ -1,7 +1,6 @@
 // Stand-in for the ad service (Heyzap). No ad network is reached: a fetched ad is available at
 // once, and Show "plays" it at once, printing it and reporting "show", for the rewarded ad
-// "incentivized_result_complete", then "hide" to the listener set for that kind of ad. The video
-// ad reports to the interstitial listener, the one the game sets for its popup ads.
+// "incentivized_result_complete", then "hide" to the listener set for that kind of ad.
 namespace Heyzap
 {
     public static class HeyzapAds
@@ -10,24 +9,20 @@ namespace Heyzap
         public static void Start(string publisherId, int flags) { UnityEngine.Debug.Log("ads: started"); }
     }
 
-    public static class HZInterstitialAd
-    {
-        public delegate void AdDisplayListener(string adState, string adTag);
-        internal static AdDisplayListener listener;
-        public static void SetDisplayListener(AdDisplayListener displayListener) { listener = displayListener; }
-    }
-
     public static class HZVideoAd
     {
+        public delegate void AdDisplayListener(string adState, string adTag);
+        private static AdDisplayListener listener;
         private static bool available;
+        public static void SetDisplayListener(AdDisplayListener displayListener) { listener = displayListener; }
         public static void Fetch() { available = true; }
         public static bool IsAvailable() { return available; }
 
         public static void Show()
         {
             UnityEngine.Debug.Log("ads: video ad plays");
-            HZInterstitialAd.listener?.Invoke("show", "");
-            HZInterstitialAd.listener?.Invoke("hide", "");
+            listener?.Invoke("show", "");
+            listener?.Invoke("hide", "");
         }
     }
 
