@@ -109,11 +109,11 @@ public class AddRockController : MonoBehaviour
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
                         // The float Range includes both ends, so pieces start anywhere from 20 to
                         // 24, above the play area, and the staggered heights spread their arrival.
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         // Gives a uniform scale of 0.3 to 0.9, because 10 is excluded.
                         float tScale = UnityEngine.Random.Range(3, 10) / 10f;
@@ -129,11 +129,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(3, 10) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -156,11 +156,11 @@ public class AddRockController : MonoBehaviour
                             // and 3.75. Later cases reuse this formula, sometimes with a random
                             // addX shift.
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         }
                         yield return new WaitForSeconds(1.65f);
@@ -178,11 +178,11 @@ public class AddRockController : MonoBehaviour
                         {
                             // With num = 2 and gap 4 the pair sits at -2 and 2.
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             // Only x is stretched, from 2.0 to 2.9, so each piece is a wide flat
@@ -200,11 +200,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-25, 25) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(20, 40) / 10f;
@@ -244,14 +244,14 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
                         // Subtracted from the speed below, so pieces fall at 1.1 to 2.0 instead of
                         // a fixed 2.
                         float ts = UnityEngine.Random.Range(0, 10) / 10f;
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f - ts);
+                        objRock.SetDropSpeed(Brain.rockSpeed - ts);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(5, 15) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -276,7 +276,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             float tYscale = UnityEngine.Random.Range(40, 70) / 10f;
@@ -298,7 +298,7 @@ public class AddRockController : MonoBehaviour
                         //줄어들었다가 커짐
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(20, 40) / 10f;
                         // The yoyo loop makes the width swing between its prefab width and tScale,
@@ -315,7 +315,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -338,7 +338,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockCross, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = 0.8f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -365,7 +365,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float sScale = UnityEngine.Random.Range(2, 10) / 10f;
                         objRock.transform.localScale = new Vector3(sScale, sScale, sScale);
@@ -402,7 +402,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tmpScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tmpScale, tmpScale, tmpScale);
@@ -431,11 +431,11 @@ public class AddRockController : MonoBehaviour
                         {
                             tx *= -1;
                         }
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(10, 35) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, 0.3f, 4f);
@@ -507,7 +507,7 @@ public class AddRockController : MonoBehaviour
                             var objRock = Instantiate(rockTriangle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
                             // Drop speed 0.2, so these stacks fall slowly.
-                            objRock.SetDropSpeed(2f - 1.8f);
+                            objRock.SetDropSpeed(Brain.rockSpeed - 1.8f);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tmpScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tmpScale, tmpScale, tmpScale);
@@ -523,11 +523,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(30, 50) / 10f;
                         objRock.transform.localScale = new Vector3(0.5f, tScale, 1f);
@@ -557,7 +557,7 @@ public class AddRockController : MonoBehaviour
                             float ty = 20;
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0f);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tSScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tSScale, tSScale, tSScale);
@@ -617,11 +617,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(20, 40) / 10f;
                         objRock.transform.localScale = new Vector3(0.5f, tScale, 1f);
@@ -645,11 +645,11 @@ public class AddRockController : MonoBehaviour
                         {
                             tx *= -1;
                         }
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(3, 10) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -682,12 +682,12 @@ public class AddRockController : MonoBehaviour
                         {
                             tx = UnityEngine.Random.Range(-30, -20) / 10f;
                         }
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
                         count += 1;
 
                         var objRock = Instantiate(rockCoin, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(5, 10) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -720,7 +720,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -749,7 +749,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f - ts);
+                        objRock.SetDropSpeed(Brain.rockSpeed - ts);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         Rigidbody rig = objRock.GetComponent<Rigidbody>();
                         // Freezing rotation keeps the squares upright when they hit each other or
@@ -782,7 +782,7 @@ public class AddRockController : MonoBehaviour
 
                         var rock = Instantiate(objRock, gameScene.gameMain.currentContainerRocks.transform);
                         rock.transform.position = new Vector3(tx, ty, 0);
-                        rock.SetDropSpeed(2f - ts);
+                        rock.SetDropSpeed(Brain.rockSpeed - ts);
                         rock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(5, 20) / 10f;
                         rock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -814,7 +814,7 @@ public class AddRockController : MonoBehaviour
                                     objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                                     objRock.transform.localScale = new Vector3(1f, 1f, 1f);
                                     objRock.transform.position = new Vector3(tx, ty, 0);
-                                    objRock.SetDropSpeed(2f);
+                                    objRock.SetDropSpeed(Brain.rockSpeed);
                                     objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                                     break;
                                 case 1:
@@ -822,7 +822,7 @@ public class AddRockController : MonoBehaviour
                                     objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                                     objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                                     objRock.transform.position = new Vector3(tx, ty, 0);
-                                    objRock.SetDropSpeed(2f);
+                                    objRock.SetDropSpeed(Brain.rockSpeed);
                                     objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                                     break;
                                 case 2:
@@ -830,7 +830,7 @@ public class AddRockController : MonoBehaviour
                                     objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                                     objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                                     objRock.transform.position = new Vector3(tx, ty, 0);
-                                    objRock.SetDropSpeed(2f);
+                                    objRock.SetDropSpeed(Brain.rockSpeed);
                                     objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                                     break;
 
@@ -857,7 +857,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCoin, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0f);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = UnityEngine.Random.Range(30, 40) / 10f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -877,11 +877,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-15, 15) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tr = 360;
                         if (UnityEngine.Random.Range(0, 9) > 4)
@@ -913,7 +913,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = 0.5f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -954,7 +954,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -994,7 +994,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -1059,7 +1059,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-40, 40) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockTriangle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -1082,7 +1082,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-40, 40) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -1111,7 +1111,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         Rigidbody rig = objRock.GetComponent<Rigidbody>();
                         rig.constraints = RigidbodyConstraints.FreezeRotation;
@@ -1143,7 +1143,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(1, 1, 3);
                             // After 3.1 seconds the deep pieces move back by 3, then return to z =
@@ -1168,7 +1168,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         Rigidbody rig = objRock.GetComponent<Rigidbody>();
                         rig.constraints = RigidbodyConstraints.FreezeRotation;
@@ -1195,11 +1195,11 @@ public class AddRockController : MonoBehaviour
                         {
                             tx *= -1;
                         }
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = 1.3f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -1274,11 +1274,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = 0.5f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -1345,7 +1345,7 @@ public class AddRockController : MonoBehaviour
                 {
                     AddGem();
                     float tx = UnityEngine.Random.Range(-25, 25) / 10f;
-                    float ty = UnityEngine.Random.Range(20f, 24f);
+                    float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                     var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                     objRock.transform.position = new Vector3(tx, ty, 0);
@@ -1372,7 +1372,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             // The pair of flat bars, 1.6 wide and 1.6 apart, leaves no gap between
                             // them. Only the random addX of -1.0 to 0.9 moves the pair.
@@ -1389,7 +1389,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCross, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -1447,7 +1447,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             // Depth varies widely, from 0.2 to 9.9, and only z is scaled.
                             float tZScale = UnityEngine.Random.Range(2, 100) / 10f;
@@ -1505,7 +1505,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             // Height grows 0.2 per wave and caps at 3.5 from wave 17 on; for
                             // example, wave 5 gives 1.1.
@@ -1541,7 +1541,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx,ty,0f);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(3, 0.3f, 0.3f);
 
@@ -1597,7 +1597,7 @@ public class AddRockController : MonoBehaviour
                         }
                         var rock = Instantiate(objRock, gameScene.gameMain.currentContainerRocks.transform);
                         rock.transform.position = new Vector3(tx, ty, 0);
-                        rock.SetDropSpeed(2f - ts);
+                        rock.SetDropSpeed(Brain.rockSpeed - ts);
                         rock.SetColorRock(colorsRock[5], colorsRock[6]);
                         rock.transform.localScale = new Vector3(tc, tc, tc);
                         count += 1;
@@ -1638,7 +1638,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             objRock.transform.localScale = new Vector3(tscale, tscale, tscale);
@@ -1730,7 +1730,7 @@ public class AddRockController : MonoBehaviour
                         var objRock = Instantiate(rock, gameScene.gameMain.currentContainerRocks.transform);
                         // z = 0.1 here, where most cases use 0.
                         objRock.transform.position = new Vector3(tx, ty, 0.1f);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         objRock.transform.localScale = new Vector3(ts, ts, ts);
                         objRock.transform.DOLocalRotate(new Vector3(0f, 0f, tr), 1f, RotateMode.FastBeyond360).SetEase(Ease.Linear).SetLoops(-1);
@@ -1755,7 +1755,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
@@ -1802,7 +1802,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             Rigidbody rig = objRock.GetComponent<Rigidbody>();
                             rig.constraints = RigidbodyConstraints.FreezeRotation;
@@ -1860,7 +1860,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
@@ -1921,7 +1921,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockCoin, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float sScale = 0.5f;
                         objRock.transform.localScale = new Vector3(sScale, sScale, sScale);
@@ -1944,7 +1944,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-5, 5) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockChoo, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -1986,8 +1986,8 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockTriangle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            // An integer expression, so the speed is 1.
-                            objRock.SetDropSpeed(2-1);
+                            // Speed 1.
+                            objRock.SetDropSpeed(Brain.rockSpeed - 1);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
@@ -2014,7 +2014,7 @@ public class AddRockController : MonoBehaviour
                         {
                             tx *= -1;
                         }
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -2204,7 +2204,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         // A long thin bar, 8 wide, turning once every 6 seconds.
                         objRock.transform.localScale = new Vector3(8, 0.1f, 0.1f);
@@ -2231,7 +2231,7 @@ public class AddRockController : MonoBehaviour
                         // z = -3 and a rotation of (90, 90, 0) put the flat cross facing up,
                         // toward the camera. It then spins around y.
                         objRock.transform.position = new Vector3(tx, ty, -3);
-                        objRock.SetDropSpeed(2);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         objRock.transform.localScale = new Vector3(3, 3, 0.1f);
                         objRock.transform.localEulerAngles = new Vector3(90, 90, 0);
@@ -2260,7 +2260,7 @@ public class AddRockController : MonoBehaviour
                         // 5.5 seconds after 2 seconds. The x range is shifted right by 2, to -1.0
                         // to 4.9.
                         objRock.transform.position = new Vector3(tx, ty, 4);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         objRock.transform.localScale = new Vector3(4f, 4f, 0.2f);
                         objRock.transform.localEulerAngles = new Vector3(90, 180f, 0);
@@ -2282,7 +2282,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float ts = 0.2f;
                         objRock.transform.localScale = new Vector3(ts, ts, ts);
@@ -2307,7 +2307,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float ts = 0.2f;
                         objRock.transform.localScale = new Vector3(ts, ts, ts);
@@ -2392,7 +2392,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(2, 1, 1);
                             
@@ -2428,7 +2428,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(2, 1, 1);
 
@@ -2468,7 +2468,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(1, 0.2f, 1);
                             // Each bar in the row starts its forward-and-back z swing 0.4 seconds
@@ -2487,11 +2487,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockChoo, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                         float tScaleY= UnityEngine.Random.Range(30, 60) / 10f;
@@ -2513,11 +2513,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockStic, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                         float tScaleY = UnityEngine.Random.Range(40, 60) / 10f;
@@ -2543,11 +2543,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-10, 10) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockStic, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                         float tScaleY = UnityEngine.Random.Range(40, 80) / 10f;
@@ -2582,7 +2582,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(3, 1, 1);
                             float ttx = UnityEngine.Random.Range(8, 20) / 10f;
@@ -2607,7 +2607,7 @@ public class AddRockController : MonoBehaviour
                         int num = 2;
                         float gapRock = 4;
                         float addX = UnityEngine.Random.Range(-10, 10) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
                         float td = UnityEngine.Random.Range(10, 20) / 10f;
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
@@ -2621,7 +2621,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockStic, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                             float tScaleY = UnityEngine.Random.Range(40, 80) / 10f;
@@ -2649,7 +2649,7 @@ public class AddRockController : MonoBehaviour
                         int num = 2;
                         float gapRock = 3;
                         float addX = UnityEngine.Random.Range(-10, 10) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
                         float td = UnityEngine.Random.Range(38, 48) / 10f;
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
@@ -2661,7 +2661,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockEdge, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(1,1,1);
                             float ttx = 1.8f;
@@ -2688,7 +2688,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float ts = UnityEngine.Random.Range(20, 40) / 10f;
                         objRock.transform.localScale = new Vector3(ts, 0.1f, 0.1f);
@@ -2723,11 +2723,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(3, 10) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -2755,7 +2755,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tmpScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tmpScale, tmpScale, tmpScale);
@@ -2788,7 +2788,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tmpScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tmpScale, tmpScale, tmpScale);
@@ -2851,7 +2851,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCoin, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tmpScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tmpScale, tmpScale, tmpScale);
@@ -2873,7 +2873,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
@@ -2905,11 +2905,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -2939,7 +2939,7 @@ public class AddRockController : MonoBehaviour
                         float ty = 20 + count * 2;
                         var objRock = Instantiate(rockCross, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0f);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         objRock.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
                         count += 1;
@@ -2988,11 +2988,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3016,11 +3016,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3044,11 +3044,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3072,11 +3072,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3104,11 +3104,11 @@ public class AddRockController : MonoBehaviour
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
                             float tx = (i_rock * gapRock) - ((num - 1) * gapRock / 2);
-                            float ty = UnityEngine.Random.Range(20f, 24f);
+                            float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                             var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3143,7 +3143,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3171,7 +3171,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             float tScale = 0.5f;
                             objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3204,7 +3204,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var rock = rockSquare;
                         // Range(0, 99) > 50 passes 48 of 99 values, so slightly fewer than half
@@ -3263,11 +3263,11 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = UnityEngine.Random.Range(3, 10) / 10f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3292,7 +3292,7 @@ public class AddRockController : MonoBehaviour
                         var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                         // Every circle drops from x = 0 onto the rocking obstacle.
                         objRock.transform.position = new Vector3(0, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                         float tScale = 0.5f;
                         objRock.transform.localScale = new Vector3(tScale, tScale, tScale);
@@ -3316,7 +3316,7 @@ public class AddRockController : MonoBehaviour
                     {
                         AddGem();
                         float tx = UnityEngine.Random.Range(-30, 30) / 10f;
-                        float ty = UnityEngine.Random.Range(20f+addTutorial, 24f+ addTutorial);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY + addTutorial, Brain.rockStartMaxY + addTutorial);
 
                         // The first three pieces always drop at x = 0 from y = 17, the same path
                         // each run.
@@ -3328,7 +3328,7 @@ public class AddRockController : MonoBehaviour
 
                         var objRock = Instantiate(rockSquare, gameScene.gameMain.currentContainerRocks.transform);
                         objRock.transform.position = new Vector3(tx, ty, 0);
-                        objRock.SetDropSpeed(2f);
+                        objRock.SetDropSpeed(Brain.rockSpeed);
                         objRock.SetColorRock(colorsRock[5], colorsRock[6]);
 
                         count += 1;
@@ -3346,7 +3346,7 @@ public class AddRockController : MonoBehaviour
                         float gapRock = 3.5f;
                         float addX = UnityEngine.Random.Range(-20, 20) / 10f;
                         // ty is drawn once per wave, so both circles of a pair fall level.
-                        float ty = UnityEngine.Random.Range(20f, 24f);
+                        float ty = UnityEngine.Random.Range(Brain.rockStartMinY, Brain.rockStartMaxY);
 
                         for (int i_rock = 0; i_rock < num; i_rock++)
                         {
@@ -3354,7 +3354,7 @@ public class AddRockController : MonoBehaviour
 
                             var objRock = Instantiate(rockCircle, gameScene.gameMain.currentContainerRocks.transform);
                             objRock.transform.position = new Vector3(tx, ty, 0);
-                            objRock.SetDropSpeed(2f);
+                            objRock.SetDropSpeed(Brain.rockSpeed);
                             objRock.SetColorRock(colorsRock[5], colorsRock[6]);
                             objRock.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
 

@@ -81,7 +81,7 @@ public class GameController : MonoBehaviour, IStoreListener
 	public void CallPopupAd()
 	{
 		countForAd += 1;
-		if (countForAd % 3 == 0)
+		if (countForAd % Brain.times_popupAd == 0)
 		{
 			ShowPopupAd();
 		}
@@ -413,7 +413,7 @@ public class GameController : MonoBehaviour, IStoreListener
 
 	public void RegisteNoty(int count)
 	{
-		if (count == 5)
+		if (count == Brain.countNotify)
 		{
 
 		}
@@ -435,9 +435,9 @@ public class GameController : MonoBehaviour, IStoreListener
 
 	public void GoReviewPopup(int count)
 	  {
-		  if (count == 10 || count == 20 || count == 30)
+		  if (count == Brain.countReview || count == 20 || count == 30)
 		  {
-			  if (count == 10)
+			  if (count == Brain.countReview)
 			  {
 				  MNPopup popup = new MNPopup("Enjoying Stop Me?", "Please take a moment to rate it");
 				  popup.AddAction("RATE NOW", GoAppstore);

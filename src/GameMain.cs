@@ -502,7 +502,7 @@ public class GameMain : MonoBehaviour
         }
         // The goal grows by 15 per stage, so stage 0 needs 15 points and stage 4 needs 75. Bonus
         // stages continue past the last normal stage, so with 10 stages bonus stage 0 needs 165.
-        int num = (index+1) * 15;
+        int num = (index+1) * Brain.countClearStage;
         
         return num;
     }

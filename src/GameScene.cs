@@ -859,11 +859,11 @@ public class GameScene : MonoBehaviour
         homeBtRank.onClick.AddListener(new UnityEngine.Events.UnityAction(gameController.ShowLeaderboardUI));
         homeBtRate.onClick.AddListener(delegate()
         {
-            gameController.GoReviewPopup(10);
+            gameController.GoReviewPopup(Brain.countReview);
         });
         homeBtAds.onClick.AddListener(delegate()
         {
-            gameController.BuyProductID("no_ads");
+            gameController.BuyProductID(GameController.productId1);
         });
         homeBtBg.onClick.AddListener(new UnityEngine.Events.UnityAction(gameMain.StartGame));
         homeBtSetting.onClick.AddListener(new UnityEngine.Events.UnityAction(ShowSetting));

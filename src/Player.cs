@@ -104,7 +104,7 @@ public class Player : MonoBehaviour {
             this.countFever++;
             // Fever ends after 6 arrivals at either edge, about 5.4s of swinging at the sped-up
             // rate.
-            if(this.countFever >= 6) {
+            if(this.countFever >= Brain.countFever) {
                 this.GoFever("out");
             }
         }
@@ -190,10 +190,10 @@ public class Player : MonoBehaviour {
             this.mySequence = DOTween.Sequence();
             // One loop is left 0.9s, score -1, right 0.9s, score +1, repeated forever.
             this.mySequence.Append(
-                transform.DOMoveX(tLeft, 0.9f).SetEase(Ease.Linear)
+                transform.DOMoveX(tLeft, Brain.playerSpeed).SetEase(Ease.Linear)
             ).AppendCallback(() => AddScore(-1))
             .Append(
-                transform.DOMoveX(tRight, 0.9f).SetEase(Ease.Linear)
+                transform.DOMoveX(tRight, Brain.playerSpeed).SetEase(Ease.Linear)
             ).AppendCallback(() => AddScore(1))
             .SetLoops(-1);
 
@@ -215,7 +215,7 @@ public class Player : MonoBehaviour {
         // With widthMove 3.06 and width 0.5 the block swings between x = -2.56 and 2.56.
         tLeft = (-widthMove) + width;
         tRight = widthMove - width;
-        float yPos = -Brain.Pixel2Unit(120);
+        float yPos = -Brain.Pixel2Unit(Brain.startYPlayer);
         transform.position = new Vector3(this.tRight, yPos, 0);
         this.isFever = false;
         this.countFever = 0;
