@@ -77,10 +77,10 @@ public class AddRockController : MonoBehaviour
 
     public bool isComeGem;
 
-    private int tmp_45;
-    private int tmp_59;
-    private int tmp_59_1;
-    private int tmp_58;
+    private int savedCountStage45;
+    private int savedCountStage59;
+    private int savedNumStage59;
+    private int savedCountStage58;
 
     /// <summary>
     /// Coroutine that spawns the falling pieces for one stage. Each case sets up that stage's
@@ -1462,11 +1462,11 @@ public class AddRockController : MonoBehaviour
             case 45:
                 {
                     int count = 0;
-                    // After a continue the wave count resumes from the value saved in tmp_45, so
-                    // the bar height carries on from where the run stopped.
+                    // After a continue the wave count resumes from savedCountStage45, so the bar
+                    // height carries on from where the run stopped.
                     if (gameScene.gameMain.isContinue)
                     {
-                        count = tmp_45;
+                        count = savedCountStage45;
                     }
                     while (gameScene.gameMain.isPossibleAddRock)
                     {
@@ -1519,7 +1519,7 @@ public class AddRockController : MonoBehaviour
                         }
                         // The saved value is count before the increment, so a continue repeats the
                         // last wave's count.
-                        tmp_45 = count;
+                        savedCountStage45 = count;
                         count += 1;
 
                         yield return new WaitForSeconds(1.9f);
@@ -2000,11 +2000,11 @@ public class AddRockController : MonoBehaviour
             case 58:
                 {
                     int count = 0;
-                    // After a continue the count resumes from tmp_58, so the sweep speed continues
-                    // from where the run stopped.
+                    // After a continue the count resumes from savedCountStage58, so the sweep speed
+                    // continues from where the run stopped.
                     if (gameScene.gameMain.isContinue)
                     {
-                        count = tmp_58;
+                        count = savedCountStage58;
                     }
                     while (gameScene.gameMain.isPossibleAddRock)
                     {
@@ -2028,7 +2028,7 @@ public class AddRockController : MonoBehaviour
                         // wave 10 crosses in 2 seconds.
                         objRock.transform.DOMoveX(ttx, 3-count*0.1f, false).SetEase(Ease.InOutSine).SetLoops(-1, LoopType.Yoyo);
                         // Saved before the increment, so a continue repeats the last wave's count.
-                        tmp_58 = count;
+                        savedCountStage58 = count;
                         count += 1;
 
                         yield return new WaitForSeconds(1.7f);
@@ -2044,8 +2044,8 @@ public class AddRockController : MonoBehaviour
                     // values.
                     if (gameScene.gameMain.isContinue)
                     {
-                        count = tmp_59;
-                        num = tmp_59_1;
+                        count = savedCountStage59;
+                        num = savedNumStage59;
                     }
                     while (gameScene.gameMain.isPossibleAddRock)
                     {
@@ -2089,9 +2089,9 @@ public class AddRockController : MonoBehaviour
                         }
                         // Both values are saved before the increment, so a continue repeats the
                         // last wave.
-                        tmp_59 = count;
+                        savedCountStage59 = count;
                         count += 1;
-                        tmp_59_1 = num;
+                        savedNumStage59 = num;
 
                         yield return new WaitForSeconds(1.9f);
                     }

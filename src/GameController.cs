@@ -18,7 +18,7 @@ public class GameController : MonoBehaviour, IStoreListener
 	public GameScene gameScene;
 	public GameData gameData;
 
-	private BinaryFormatter dataBianary;
+	private BinaryFormatter dataBinary;
 	private FileStream openData;
 	private FileStream createData;
 	private string pathData;
@@ -30,13 +30,13 @@ public class GameController : MonoBehaviour, IStoreListener
 
 	private bool isRemoveAds;
 	private string whatVideoAd;
-	private bool isTabAd;
+	private bool isTapAd;
 	public int countForAd;
 
 	public void SaveData()
 	{
 		createData = File.Create(pathData);
-		dataBianary.Serialize(createData, gameData);
+		dataBinary.Serialize(createData, gameData);
 		createData.Close();
 	}
 
@@ -47,7 +47,7 @@ public class GameController : MonoBehaviour, IStoreListener
 			openData = File.Open(pathData, FileMode.Open);
 			try
 			{
-				gameData = (GameData)dataBianary.Deserialize(openData);
+				gameData = (GameData)dataBinary.Deserialize(openData);
 				openData.Close();
 			}
 			catch (SerializationException)
@@ -135,7 +135,7 @@ public class GameController : MonoBehaviour, IStoreListener
 			if (adState.Equals("available"))
 			{
 				Debug.Log("광고 로드 완료");
-				if (isTabAd)
+				if (isTapAd)
 				{
 					if (whatVideoAd == "continue")
 					{
@@ -211,7 +211,7 @@ public class GameController : MonoBehaviour, IStoreListener
 			if (adState.Equals("available"))
 			{
 				Debug.Log("광고 로드 완료");
-				if (isTabAd)
+				if (isTapAd)
 				{
 					if (whatVideoAd == "continue")
 					{
@@ -248,12 +248,12 @@ public class GameController : MonoBehaviour, IStoreListener
 		{
 			Heyzap.HZIncentivizedAd.Show();
 			countForAd = 0;
-			isTabAd = false;
+			isTapAd = false;
 			gameScene.InOutStageLoader("out");
 		}
 		else
 		{
-			isTabAd = true;
+			isTapAd = true;
 			gameScene.InOutStageLoader("in");
 		}
 	}
@@ -270,7 +270,7 @@ public class GameController : MonoBehaviour, IStoreListener
 		if (Heyzap.HZVideoAd.IsAvailable())
 		{
 			Heyzap.HZVideoAd.Show();
-			isTabAd = false;
+			isTapAd = false;
 		}
 	}
 
@@ -411,7 +411,7 @@ public class GameController : MonoBehaviour, IStoreListener
 		popup.Show();
 	}
 
-	public void RegisteNoty(int count)
+	public void RegisterNoty(int count)
 	{
 		if (count == Brain.countNotify)
 		{
@@ -485,8 +485,8 @@ public class GameController : MonoBehaviour, IStoreListener
 
 		pathData = Application.persistentDataPath + "/gameData.dat";
 		Debug.Log(pathData);
-		dataBianary = new BinaryFormatter();
-		dataBianary.Binder = new GameDataBinder();
+		dataBinary = new BinaryFormatter();
+		dataBinary.Binder = new GameDataBinder();
 		gameData = LoadData();
 
 		gameScene = gameSceneObject.GetComponent<GameScene>();

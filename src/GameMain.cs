@@ -42,7 +42,7 @@ public class GameMain : MonoBehaviour
     public bool isBonus;
     bool isFirstBonus;
 
-    void MoveGage(int num, int total, float duratoin)
+    void MoveGage(int num, int total, float duration)
     {
         var barWidth = 200;
         var barHeight = 16;
@@ -53,7 +53,7 @@ public class GameMain : MonoBehaviour
         var width = barWidth * percent;
         this.percent = (int)(percent * 100);
 
-        this.gageBar.rectTransform.DOSizeDelta(new Vector2(width, barHeight), duratoin);
+        this.gageBar.rectTransform.DOSizeDelta(new Vector2(width, barHeight), duration);
     }
 
     public void AddScore()
@@ -183,7 +183,7 @@ public class GameMain : MonoBehaviour
         }
     }
 
-    public void EfferctBgFever()
+    public void EffectBgFever()
     {
     }
 
@@ -355,8 +355,8 @@ public class GameMain : MonoBehaviour
         // 남아있는 로드를 제거한다.
         foreach (Transform child in currentGameStage.transform.Find("ContainerRocks").transform)
         {
-            Rock childClass = child.GetComponent<Rock>();
-            childClass.Die();
+            Rock rock = child.GetComponent<Rock>();
+            rock.Die();
         }
     }
 
@@ -522,10 +522,10 @@ public class GameMain : MonoBehaviour
             // 남아있는 바위를 모두 피버 상태로 바꾼다.
             foreach (Transform child in currentGameStage.transform.Find("ContainerRocks").transform)
             {
-                Rock childClass = child.GetComponent<Rock>();
+                Rock rock = child.GetComponent<Rock>();
                 // This renames the rock's GameObject to "fever" and is the only change made to
                 // each remaining rock here.
-                childClass.name = "fever";
+                rock.name = "fever";
             }
         } 
         else if (state == "stop")

@@ -43,7 +43,7 @@ public class GameScene : MonoBehaviour
     public Text allClearCleared;
     public GameObject stageLoader;
     public GameObject loaderCircle;
-    private Sequence seqRoateLoader;
+    private Sequence seqRotateLoader;
     public GameObject stageGameUi;
     public Image gameUiGage;
     public Text gameUiScore;
@@ -411,7 +411,7 @@ public class GameScene : MonoBehaviour
         yield return new WaitForSeconds(delay);
         // The play count is read after the increment made in InOutStageGameOver, so it includes
         // this play.
-        gameController.RegisteNoty(gameController.gameData.GetCountPlay());
+        gameController.RegisterNoty(gameController.gameData.GetCountPlay());
         gameController.GoReviewPopup(gameController.gameData.GetCountPlay());
         gameOverBtRestart.transform.DOScale(1f, 1.5f).SetEase(Ease.OutElastic);
         labelScore.DOFade(1, 0.35f);
@@ -552,26 +552,26 @@ public class GameScene : MonoBehaviour
         if (str == "in")
         {
             stageLoader.SetActive(true);
-            seqRoateLoader.Play();
+            seqRotateLoader.Play();
             return;
         }
         if (str != "out")
         {
             return;
         }
-        seqRoateLoader.Pause();
+        seqRotateLoader.Pause();
         stageLoader.SetActive(false);
     }
 
     private void InitStageLoader()
     {
-        seqRoateLoader = DOTween.Sequence();
+        seqRotateLoader = DOTween.Sequence();
         // Each loop turns the circle 90° in 0.2 s and then waits 0.6 s. The loop is endless and
         // stays paused until the loader is shown.
-        seqRoateLoader.Append(loaderCircle.transform.DOLocalRotate(new Vector3(0, 0, 90), 0.2f, RotateMode.Fast));
-        seqRoateLoader.AppendInterval(0.6f);
-        seqRoateLoader.SetLoops(-1);
-        seqRoateLoader.Pause();
+        seqRotateLoader.Append(loaderCircle.transform.DOLocalRotate(new Vector3(0, 0, 90), 0.2f, RotateMode.Fast));
+        seqRotateLoader.AppendInterval(0.6f);
+        seqRotateLoader.SetLoops(-1);
+        seqRotateLoader.Pause();
     }
 
     public void StartContinueAd()

@@ -17,10 +17,10 @@ public class Player : MonoBehaviour {
     private float depth = 0.5f;
     private float widthMove = 3.06f;
     private GameObject explosionObj;
-    private Vector3 tmpPos;
+    private Vector3 lastPos;
     private LineRenderer lineTrack;
-    private MeshRenderer randerEffectBottom0;
-    private MeshRenderer randerEffectBottom1;
+    private MeshRenderer rendererEffectBottom0;
+    private MeshRenderer rendererEffectBottom1;
     private Sequence seqBottom0;
     private Sequence seqBottom1;
     public bool isFever = false;
@@ -42,7 +42,7 @@ public class Player : MonoBehaviour {
             gameScene.SetCamera("gameOver");
             gameMain.SetFever("play");
             gameMain.EffectAir();
-            gameMain.EfferctBgFever();
+            gameMain.EffectBgFever();
             SetColorRock("fever");
         }
         else if(state == "out") {
@@ -129,26 +129,26 @@ public class Player : MonoBehaviour {
             seqBottom0 = DOTween.Sequence();
             seqBottom1 = DOTween.Sequence();
 
-            Color32 effectColor0 = (Color32)randerEffectBottom0.material.GetColor("_Color");
+            Color32 effectColor0 = (Color32)rendererEffectBottom0.material.GetColor("_Color");
             // Color32 alpha is 0-255, so 100 is about 39% opacity.
             effectColor0.a = 100;
-            randerEffectBottom0.material.SetColor("_Color", effectColor0);
+            rendererEffectBottom0.material.SetColor("_Color", effectColor0);
 
-            Color32 effectColor1 = (Color32)randerEffectBottom1.material.GetColor("_Color");
+            Color32 effectColor1 = (Color32)rendererEffectBottom1.material.GetColor("_Color");
             effectColor1.a = 100;
-            randerEffectBottom1.material.SetColor("_Color", effectColor1);
+            rendererEffectBottom1.material.SetColor("_Color", effectColor1);
 
             effectBottom0.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
             effectBottom1.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
 
-            seqBottom0.Append(randerEffectBottom0.material.DOFade(1f, 0));
-            seqBottom0.Append(randerEffectBottom0.material.DOFade(0f,0.8f));
+            seqBottom0.Append(rendererEffectBottom0.material.DOFade(1f, 0));
+            seqBottom0.Append(rendererEffectBottom0.material.DOFade(0f,0.8f));
             seqBottom0.Join(effectBottom0.transform.DOScale(new Vector3(3, 3, 0), 0.5f));
 
             // The second ring starts 0.15s later than the first.
             seqBottom1.AppendInterval(0.15f);
-            seqBottom1.Append(randerEffectBottom1.material.DOFade(1f, 0));
-            seqBottom1.Append(randerEffectBottom1.material.DOFade(0f, 0.6f));
+            seqBottom1.Append(rendererEffectBottom1.material.DOFade(1f, 0));
+            seqBottom1.Append(rendererEffectBottom1.material.DOFade(0f, 0.6f));
             seqBottom1.Join(effectBottom1.transform.DOScale(new Vector3(3, 3, 0), 0.5f));
             ////효과 END
 
@@ -207,8 +207,8 @@ public class Player : MonoBehaviour {
     void Start() {
         boxCollider = this.gameObject.GetComponent<BoxCollider>();
         this.lineTrack = this.gameObject.GetComponent<LineRenderer>();
-        this.randerEffectBottom0 = this.effectBottom0.GetComponent<MeshRenderer>();
-        this.randerEffectBottom1 = this.effectBottom1.GetComponent<MeshRenderer>();
+        this.rendererEffectBottom0 = this.effectBottom0.GetComponent<MeshRenderer>();
+        this.rendererEffectBottom1 = this.effectBottom1.GetComponent<MeshRenderer>();
         gameScene = GameObject.Find("GameSceneObject").GetComponent<GameScene>();
         gameMain = gameScene.gameMain;
         transform.localScale = new Vector3(width, height, depth);
@@ -227,7 +227,7 @@ public class Player : MonoBehaviour {
     // Update is called once per frame
     void Update() {
         // subX is the movement since the last frame.
-        float subX = this.tmpPos.x - this.transform.position.x;
+        float subX = this.lastPos.x - this.transform.position.x;
         float moveSpeed = 0.06f;
 
         // Clamps |subX| to 0.2 and adds 0.06 in its direction; e.g. 0.1 becomes 0.16, so the trail
@@ -247,6 +247,6 @@ public class Player : MonoBehaviour {
         Vector3 linePos = new Vector3(subX * 22, 0, 0.5f);
         // lineTrack is destroyed by DoExplosion, so the check skips it after game over.
         if(lineTrack) this.lineTrack.SetPosition(1, linePos);
-        tmpPos = this.transform.position;
+        lastPos = this.transform.position;
     }
 }
