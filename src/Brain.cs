@@ -32,12 +32,10 @@ public class Brain{
     public static float Pixel2Scale(float pixel){
         // Scales design pixels to the real screen: on a 1500-pixel-wide screen ratioCanvas is 2,
         // so 100 becomes 200.
-        float scale = pixel * ratioCanvas;
-        return scale;
+        return pixel * ratioCanvas;
     }
     public static float Pixel2Unit(float pixel){
-        float unit = pixel / pixelPerUnit;
-        return unit;
+        return pixel / pixelPerUnit;
     }
 
 

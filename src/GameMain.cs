@@ -37,7 +37,7 @@ public class GameMain : MonoBehaviour
     [HideInInspector]
     public int percent;
     private int countGem;
-    private int[] indexLevel, suffleIndexLevel;
+    private int[] indexLevel;
     [HideInInspector]
     public bool isBonus;
     bool isFirstBonus;
@@ -49,7 +49,7 @@ public class GameMain : MonoBehaviour
 
         // total must not be zero or the ratio is not finite. Example: 30 of 75 gives 0.4, an
         // 80-wide bar and percent = 40.
-        var percent = (float)num / (float)total;
+        var percent = (float)num / total;
         var width = barWidth * percent;
         this.percent = (int)(percent * 100);
 
@@ -337,8 +337,7 @@ public class GameMain : MonoBehaviour
         indexStage = 0;
 
         // 레벨을 한번 셔플해준다.
-        suffleIndexLevel = Brain.ShuffleArray(indexLevel);
-        indexLevel = suffleIndexLevel;
+        indexLevel = Brain.ShuffleArray(indexLevel);
 
 
         // 게이지 갱신
@@ -502,9 +501,7 @@ public class GameMain : MonoBehaviour
         }
         // The goal grows by 15 per stage, so stage 0 needs 15 points and stage 4 needs 75. Bonus
         // stages continue past the last normal stage, so with 10 stages bonus stage 0 needs 165.
-        int num = (index+1) * Brain.countClearStage;
-        
-        return num;
+        return (index+1) * Brain.countClearStage;
     }
 
     /// <summary>

@@ -309,7 +309,7 @@ public class GameScene : MonoBehaviour
 
     private void InitStageRandom()
     {
-        randomBtstart.onClick.AddListener(new UnityEngine.Events.UnityAction(gameMain.CallBonusMode));
+        randomBtstart.onClick.AddListener(gameMain.CallBonusMode);
         InOutStageRandom("start");
     }
 
@@ -425,9 +425,9 @@ public class GameScene : MonoBehaviour
 
     private void InitStageGameOver()
     {
-        gameOverBtRestart.onClick.AddListener(new UnityEngine.Events.UnityAction(gameMain.RestartGame));
-        gameOverBtRank.onClick.AddListener(new UnityEngine.Events.UnityAction(gameController.ShowLeaderboardUI));
-        gameOverBtShare.onClick.AddListener(new UnityEngine.Events.UnityAction(gameController.GoFacebook));
+        gameOverBtRestart.onClick.AddListener(gameMain.RestartGame);
+        gameOverBtRank.onClick.AddListener(gameController.ShowLeaderboardUI);
+        gameOverBtShare.onClick.AddListener(gameController.GoFacebook);
     }
 
     public void InOutStageAllClear(string str)
@@ -662,7 +662,7 @@ public class GameScene : MonoBehaviour
 
     private void InitStageContinue()
     {
-        continueBtContinue.onClick.AddListener(new UnityEngine.Events.UnityAction(StartContinueAd));
+        continueBtContinue.onClick.AddListener(StartContinueAd);
         continueBtNoThanks.onClick.AddListener(delegate()
         {
             InOutStageGameOver("inToContinue");
@@ -780,7 +780,7 @@ public class GameScene : MonoBehaviour
             InOutStageRandom("out");
             return;
         }
-        if (!(str == "out"))
+        if (str != "out")
         {
             return;
         }
@@ -856,7 +856,7 @@ public class GameScene : MonoBehaviour
     {
         InitSound();
         InitTaptic();
-        homeBtRank.onClick.AddListener(new UnityEngine.Events.UnityAction(gameController.ShowLeaderboardUI));
+        homeBtRank.onClick.AddListener(gameController.ShowLeaderboardUI);
         homeBtRate.onClick.AddListener(delegate()
         {
             gameController.GoReviewPopup(Brain.countReview);
@@ -865,8 +865,8 @@ public class GameScene : MonoBehaviour
         {
             gameController.BuyProductID(GameController.productId1);
         });
-        homeBtBg.onClick.AddListener(new UnityEngine.Events.UnityAction(gameMain.StartGame));
-        homeBtSetting.onClick.AddListener(new UnityEngine.Events.UnityAction(ShowSetting));
+        homeBtBg.onClick.AddListener(gameMain.StartGame);
+        homeBtSetting.onClick.AddListener(ShowSetting);
         homeBtSound.onClick.AddListener(delegate()
         {
             SetBtSound("off");
@@ -981,7 +981,7 @@ public class GameScene : MonoBehaviour
         gameMain = mainObject.GetComponent<GameMain>();
         InitCamera();
         colorController = new ColorController();
-        audioSource = base.transform.GetComponent<AudioSource>();
+        audioSource = transform.GetComponent<AudioSource>();
         // The continue stage is set up before the home stage. Opening the home stage calls
         // InOutStageContinue("out"), which then kills the field, still null here.
         InitStageContinue();

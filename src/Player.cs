@@ -83,7 +83,7 @@ public class Player : MonoBehaviour {
 
         // Spawned as a child so it stays at the player's position; the mesh and collider are
         // already off, so no further collisions arrive.
-        explosionObj = (GameObject)Instantiate(explosion, this.gameObject.transform);
+        explosionObj = Instantiate(explosion, this.gameObject.transform);
         GameObject cubeCenter = explosionObj.transform.Find("CubeCenter").gameObject;
         Sequence seq = DOTween.Sequence();
         seq.Append(cubeCenter.transform.DOScale(2.0f, 0.05f));
@@ -129,12 +129,12 @@ public class Player : MonoBehaviour {
             seqBottom0 = DOTween.Sequence();
             seqBottom1 = DOTween.Sequence();
 
-            Color32 effectColor0 = (Color32)rendererEffectBottom0.material.GetColor("_Color");
+            Color32 effectColor0 = rendererEffectBottom0.material.GetColor("_Color");
             // Color32 alpha is 0-255, so 100 is about 39% opacity.
             effectColor0.a = 100;
             rendererEffectBottom0.material.SetColor("_Color", effectColor0);
 
-            Color32 effectColor1 = (Color32)rendererEffectBottom1.material.GetColor("_Color");
+            Color32 effectColor1 = rendererEffectBottom1.material.GetColor("_Color");
             effectColor1.a = 100;
             rendererEffectBottom1.material.SetColor("_Color", effectColor1);
 
