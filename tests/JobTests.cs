@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test a job of ../shared/JOBS.md, through the scene that the start builds.</summary>
+/// <summary>One test for each thing the game does, through the scene that the start builds.</summary>
 public class JobTests : SceneTest
 {
     [Fact]

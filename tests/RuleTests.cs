@@ -7,7 +7,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on: the save file, Brain's helpers, the palettes and the spawner.</summary>
+/// <summary>The rules the game rests on: the save file, Brain's helpers, the palettes and the spawner.</summary>
 public class RuleTests : SceneTest
 {
     /// <summary>A serializable type that is not GameData, with the same fields, as a forged save would hold.</summary>
