@@ -43,7 +43,7 @@ public class Player : MonoBehaviour {
             gameMain.SetFever("play");
             gameMain.EffectAir();
             gameMain.EffectBgFever();
-            SetColorRock("fever");
+            SetColorPlayer("fever");
         }
         else if(state == "out") {
             this.isFever = false;
@@ -54,12 +54,12 @@ public class Player : MonoBehaviour {
             Physics.gravity = new Vector3(0, -9.8f, 0);
             gameScene.SetCamera("out");
             gameMain.SetFever("stop");
-            SetColorRock("basic");
+            SetColorPlayer("basic");
         }
         
     }
 
-    private void SetColorRock(string state) {
+    private void SetColorPlayer(string state) {
         Renderer rend = GetComponent<Renderer>();
         // Accessing .material gives this renderer its own material copy, so the color change
         // affects only the player.
